@@ -1,0 +1,10 @@
+namespace Utils
+{
+    /// <summary>
+    /// A unit of work run through Run.
+    /// </summary>
+    public interface Task
+    {
+        void Run();
+    }
+}

@@ -1,0 +1,10 @@
+namespace ManagedInterfaces
+{
+   /// <summary>
+   /// Triggers one synchronization pass.
+   /// </summary>
+   public interface TormeraSynchronizerInterface
+   {
+      void Synchronize();
+   };
+}
