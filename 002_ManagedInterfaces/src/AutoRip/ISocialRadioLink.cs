@@ -1,6 +1,6 @@
 namespace AutoRip {
     // Interface to provide additional data for the SocialRadioLink class
-    public interface ISocialRadioLink {
+    public partial interface ISocialRadioLink {
 
         /// <summary>
         /// A named link for a social radio, used as a name and URL pair.

@@ -1,6 +1,6 @@
 namespace AutoRip {
     // Interface to provide additional data for the SocialRadioTrack class
-    public interface ISocialRadioTrack {
+    public partial interface ISocialRadioTrack {
         /// <summary>
         /// Metadata and download progress for a single social radio track.
         /// </summary>

@@ -26,4 +26,12 @@ namespace AutoRip {
     /// Shows the HTTP status returned by a server.
     /// </summary>
     public delegate void showViewServerErrorCodeMessage_Delegate(HttpStatusCode erCode);
+    /// <summary>
+    /// Raised by ISocialRadioHandler when the state of a link changes.
+    /// </summary>
+    public delegate void InternetVideoMediaChangeStateDelegate(ISocialRadioLink link);
+    /// <summary>
+    /// Raised by ISocialRadioHandler when the download of a track starts.
+    /// </summary>
+    public delegate void EventTrackStarted(ISocialRadioTrack track);
 }

@@ -7,7 +7,7 @@ namespace AutoRip
     /// <summary>
     /// State of one social radio track download as reported by the handler.
     /// </summary>
-    public interface ISocialRadioLink
+    public partial interface ISocialRadioLink
     {
         int downloadID { get; }
         string imageName { get; }
@@ -31,7 +31,7 @@ namespace AutoRip
         bool isTimeout { get; set; }        
     }
 
-    public interface ISocialRadioTrack
+    public partial interface ISocialRadioTrack
     {
         int UniqueID { get; }        
         string ArtistName { get; }

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Media.Imaging;
 using SolneTor;
-using Rip;
-using CaptureState;
 
 namespace MetaWeb
 {

@@ -1,6 +1,4 @@
 using ManagedInterfaces;
-using Rip;
-using TormeraUtils;
 using SolneTor;
 using System.Collections.Generic;
 

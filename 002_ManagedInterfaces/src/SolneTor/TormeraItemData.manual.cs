@@ -5,31 +5,6 @@ using ManagedInterfaces;
 namespace SolneTor
 {
     /// <summary>
-    /// Members follow the pipeline in order, and isPastDownloading compares them with "&gt;", so
-    /// any new stage must be inserted where it falls in that order.
-    /// </summary>
-    public enum ProcessingStateType
-    {
-        Init            = 0,
-        Queued          = 1,
-        Caching         = 2,
-        Cached          = 3,
-        Downloading     = 4,
-        Cutting         = 5,
-        Converting      = 6,
-        MovingToMO      = 7,
-        Finished        = 8
-    };
-
-    public enum ActivityStateType
-    {
-        Inactive = 0,
-        Running  = 1,
-        Failed   = 2,
-        Stopped  = 3
-    }
-
-    /// <summary>
     /// Combines the pipeline stage (ProcessingState) with whether work is running on it
     /// (ActivityState). The setters keep the two in step and announce each derived property, such
     /// as Icon, IsDownloading, IsFailed and IsStopped.

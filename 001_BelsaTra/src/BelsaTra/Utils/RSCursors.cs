@@ -4,7 +4,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Resources;
-using BelsaTra.BaseServices.Properties;
 
 namespace BelsaTra.Utils
 {
