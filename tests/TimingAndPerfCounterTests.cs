@@ -26,7 +26,7 @@ namespace LibraryTests
 
             Assert.InRange(counter.MaxMillis(), 55.0, watch.ElapsedMilliseconds);
             Assert.InRange(counter.TotalMillis(), 75, watch.ElapsedMilliseconds);
-            Assert.Equal(counter.TotalMillis() / 2.0, counter.AverageMillis(), 0);
+            Assert.InRange(counter.AverageMillis(), counter.TotalMillis() / 2.0, (counter.TotalMillis() + 1) / 2.0);
             Assert.StartsWith("PROFILE\tParse\t2\t", counter.ToString());
 
             counter.Reset();
