@@ -1,4 +1,3 @@
-using System;
 using log4net;
 using log4net.Config;
 using log4net.Core;

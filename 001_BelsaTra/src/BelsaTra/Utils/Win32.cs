@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace BelsaTra.Utils
 {
+    // Win32 declarations that ImageUtils, ChromeCorrectionHelper and HighPerfCounterNET call.
     public static class Win32Structures
     {
         [StructLayout(LayoutKind.Sequential)]
