@@ -91,7 +91,7 @@ static uint32_t xml_text_to_utf16(const char *text, const char *end, uint16_t *o
 	return n;
 }
 
-/* The table lists index and name in turn: "6", "% Processor Time", "238", "Processor", ... */
+/* The "Counter" value lists an index and its name in turn. */
 uint32_t PdhLookupPerfNameByIndex(const uint16_t *machineName, uint32_t nameIndex,
 	uint16_t *nameBuffer, uint32_t *nameBufferSize)
 {
