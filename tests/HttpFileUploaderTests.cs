@@ -52,7 +52,7 @@ namespace LibraryTests
                     "\r\n--XyZ\r\n" +
                     "Content-Disposition: form-data; name=\"attachment\"; filename=\"" + file + "\"\r\n" +
                     "Content-Type: application/octet-stream\r\n\r\nfile body" +
-                    "\r\n--XyZ\r\n", server.Result[2]);
+                    "\r\n--XyZ--\r\n", server.Result[2]);
             }
             File.Delete(file);
         }

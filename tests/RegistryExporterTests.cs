@@ -19,6 +19,7 @@ namespace LibraryTests
                 {
                     key.SetValue("Path", @"C:\Music ""best""");
                     key.SetValue("Count", -1, RegistryValueKind.DWord);
+                    key.SetValue("Home", "%HOME%", RegistryValueKind.ExpandString);
                     key.SetValue("Blob", new byte[] { 1, 2 }, RegistryValueKind.Binary);
                     using (RegistryKey child = key.CreateSubKey("Child"))
                     {
@@ -43,6 +44,7 @@ namespace LibraryTests
                 Assert.Equal(2, keyLine);
                 Assert.Contains(@"""Path""=""C:\\Music \""best\""""", lines);
                 Assert.Contains(@"""Count""=dword:FFFFFFFF", lines);
+                Assert.Contains(@"""Home""=hex(2):25,00,48,00,4f,00,4d,00,45,00,25,00,00,00", lines);
                 Assert.DoesNotContain(lines, line => line.StartsWith("\"Blob\""));
                 Assert.True(childLine > keyLine);
                 Assert.Equal(@"""Size""=dword:000000FF", lines[childLine + 1]);

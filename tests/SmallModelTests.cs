@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Threading;
+using System.Threading.Tasks;
 using Capture;
 using Converter;
 using DVDRip;
@@ -14,12 +16,18 @@ namespace LibraryTests
     {
         class QueuedContext : SynchronizationContext
         {
-            public List<Action> queued = new List<Action>();
+            public BlockingCollection<Action> queued = new BlockingCollection<Action>();
             public override void Post(SendOrPostCallback d, object state) { queued.Add(() => d(state)); }
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                ManualResetEventSlim done = new ManualResetEventSlim();
+                queued.Add(() => { d(state); done.Set(); });
+                done.Wait();
+            }
         }
 
         [Fact]
-        public void CollectionEventsArriveOnTheCapturedContext()
+        public void CollectionEventsArriveOnTheCapturedContextBeforeTheNextChange()
         {
             SynchronizationContext previous = SynchronizationContext.Current;
             QueuedContext context = new QueuedContext();
@@ -34,16 +42,20 @@ namespace LibraryTests
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
 
+            Thread contextThread = Thread.CurrentThread;
             List<string> raised = new List<string>();
-            collection.CollectionChanged += (s, e) => raised.Add(e.Action.ToString());
+            collection.CollectionChanged += (s, e) => raised.Add(e.Action + " " + e.NewItems[0] + " at " + e.NewStartingIndex + " of " + collection.Count);
             ((System.ComponentModel.INotifyPropertyChanged)collection).PropertyChanged += (s, e) => raised.Add(e.PropertyName);
+            collection.CollectionChanged += (s, e) => Assert.Same(contextThread, Thread.CurrentThread);
 
-            collection.Add("a");
-            Assert.Single(collection);
-            Assert.Empty(raised);
-            foreach (Action post in context.queued)
-                post();
-            Assert.Equal(new[] { "Count", "Item[]", NotifyCollectionChangedAction.Add.ToString() }, raised);
+            Task worker = Task.Run(() => { collection.Add("a"); collection.Add("b"); });
+            worker.Wait(300);
+            Action handler;
+            while (!worker.IsCompleted || context.queued.Count > 0)
+                if (context.queued.TryTake(out handler, 100))
+                    handler();
+            worker.Wait();
+            Assert.Equal(new[] { "Count", "Item[]", "Add a at 0 of 1", "Count", "Item[]", "Add b at 1 of 2" }, raised);
         }
 
         [Fact]

@@ -73,10 +73,16 @@ namespace Utils
             object responseReadKeyValue;
             foreach (string Name in Names)
             {
-				responseReadKeyValue = Key.GetValue(Name);
-				// Only REG_SZ strings and DWORDs are written; other value kinds, such as binary,
-				// QWORD and multi-string, are silently skipped.
-				if (responseReadKeyValue is string)
+				responseReadKeyValue = Key.GetValue(Name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+				// Only REG_SZ and REG_EXPAND_SZ strings and DWORDs are written; other value kinds,
+				// such as binary, QWORD and multi-string, are silently skipped.
+				if (responseReadKeyValue is string && Key.GetValueKind(Name) == RegistryValueKind.ExpandString)
+				{
+					// Written unexpanded as hex(2): the UTF-16LE bytes with the terminating null.
+					byte[] data = Encoding.Unicode.GetBytes(responseReadKeyValue + "\0");
+					outFile.WriteLine(String.Format("\"{0}\"=hex(2):{1}", Escape(Name), BitConverter.ToString(data).Replace('-', ',').ToLowerInvariant()));
+				}
+				else if (responseReadKeyValue is string)
                 {
 					outFile.WriteLine(String.Format("\"{0}\"=\"{1}\"", Escape(Name), Escape(responseReadKeyValue.ToString())));
                 }

@@ -27,14 +27,14 @@ namespace PluginsManager
 
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
         {
-            // Posting is asynchronous, so handlers run later on the captured context and may see
-            // the collection after further changes.
-            dispatcher.Post((b) => { base.OnCollectionChanged(e); }, e);
+            // Sending waits until the handlers have run on the captured context, so they see the
+            // collection as this change left it.
+            dispatcher.Send((b) => { base.OnCollectionChanged(e); }, e);
         }
 
         protected override void OnPropertyChanged(PropertyChangedEventArgs e)
         {
-            dispatcher.Post((b) => { base.OnPropertyChanged(e); }, e);
+            dispatcher.Send((b) => { base.OnPropertyChanged(e); }, e);
         }
     }
 }

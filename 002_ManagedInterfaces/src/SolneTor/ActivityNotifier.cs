@@ -43,9 +43,9 @@ namespace SolneTor
         {
             lock (activityListeners)
             {
-                // The callbacks run while the lock is held; a listener that adds or removes itself
-                // here would change the list during enumeration.
-                foreach (IStateChangeListener stateChangeListener in activityListeners)
+                // The callbacks run while the lock is held, on a copy of the list, so a listener may
+                // add or remove listeners here.
+                foreach (IStateChangeListener stateChangeListener in activityListeners.ToArray())
                     stateChangeListener.OnActivityStateChanged();
             }
         }
@@ -53,7 +53,7 @@ namespace SolneTor
         {
             lock (processingStateListeners)
             {
-                foreach (IStateChangeListener stateChangeListener in processingStateListeners)
+                foreach (IStateChangeListener stateChangeListener in processingStateListeners.ToArray())
                     stateChangeListener.OnProcessingStateChanged();
             }
         }

@@ -118,7 +118,9 @@ namespace SolneTor
 					// leaves it as it was.
 					if (mustUpdateBackgroundBitmap) BackgroundBitmap = processingState;
 					
+                    bool wasInMO = IsInMO;
                     processingState = value;
+                    if (wasInMO) Notify("IsInMO");
                     
                     // Need to adjust ActivityState to the new processing state
                     if (processingState == ProcessingStateType.Init)

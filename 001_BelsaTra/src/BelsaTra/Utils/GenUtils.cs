@@ -302,8 +302,10 @@ namespace BelsaTra.Utils
         {
             try
             {
-                var stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-                ReadStreamBytes(stream, out bytes, out size);
+                using (var stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    ReadStreamBytes(stream, out bytes, out size);
+                }
                 return true;
             }
             catch (Exception exc)

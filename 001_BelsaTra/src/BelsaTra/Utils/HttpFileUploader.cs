@@ -114,7 +114,7 @@ namespace BelsaTra.Utils
 
         /// <summary>
         /// Layout: a boundary, then each parameter followed by a boundary, then each file followed
-        /// by a boundary. Parameters always come before files.
+        /// by a boundary; the last boundary is the closing one. Parameters always come before files.
         /// </summary>
         private Stream CreateRequestStream( )
         {
@@ -146,6 +146,10 @@ namespace BelsaTra.Utils
                 AddBoundary( );
             }
 
+
+            // The last boundary's CRLF is overwritten to make it the closing delimiter "--boundary--".
+            requestDataStream.Position -= 2;
+            requestDataStream.Write( Encoding.ASCII.GetBytes( "--\r\n" ), 0, 4 );
 
             // The position is reset so the caller reads from the start.
             requestDataStream.Position = 0;

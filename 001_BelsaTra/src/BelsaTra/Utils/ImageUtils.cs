@@ -278,12 +278,12 @@ namespace BelsaTra.Utils
           finally
           {
              // Runs on success and on failure, so the handles are released even if the capture
-             // throws.
+             // throws. The memory DC is deleted first, so the bitmap is no longer selected into it.
+             Gdi32.DeleteDC(hdcMemDC);
              Gdi32.DeleteObject(hBitmap);
  
              //free up the Dc
              User32.ReleaseDC(IntPtr.Zero, hdcScreen);
-             User32.ReleaseDC(IntPtr.Zero, hdcMemDC);
              
           }
 
