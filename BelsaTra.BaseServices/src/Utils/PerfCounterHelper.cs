@@ -22,14 +22,13 @@ namespace Utils {
         public PerfCounterHelper( string instanceName ) {
             this.instanceName = instanceName;
             name2idMap = new Dictionary<string, string>( );
-            RegistryKey regKey = Registry.LocalMachine;
-            using( RegistryKey localMachineKeys =
-            regKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Perflib\009"))
+            using( RegistryKey perflibKey =
+            Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Perflib\009"))
             {
                 // The registry value lists IDs and names in alternating order. If a name appears
                 // twice, the last ID wins. The constructor throws if the key or value is missing.
                 string[] nameIdPairs =
-                    localMachineKeys.GetValue( "Counter" ) as string[];
+                    perflibKey.GetValue( "Counter" ) as string[];
                 for( int i = 0; i + 1 < nameIdPairs.Length; i += 2 ) {
                     String id = nameIdPairs[i];
                     String name = nameIdPairs[i + 1];
@@ -59,8 +58,7 @@ namespace Utils {
             StringBuilder sb = new StringBuilder( 1000 );
             uint bufSize = 1000;
             PdhLookupPerfNameByIndex( null, idAsInt, sb, ref bufSize );
-            string locName = sb.ToString( );
-            return locName;
+            return sb.ToString( );
         }
     }
 

@@ -70,27 +70,27 @@ namespace Utils
             outFile.WriteLine(String.Format("[{0}]", Key));
             string[] Names = Key.GetValueNames();
 
-            object responseReadKeyValue;
+            object keyValue;
             foreach (string Name in Names)
             {
-				responseReadKeyValue = Key.GetValue(Name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+				keyValue = Key.GetValue(Name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
 				// Only REG_SZ and REG_EXPAND_SZ strings and DWORDs are written; other value kinds,
 				// such as binary, QWORD and multi-string, are silently skipped.
-				if (responseReadKeyValue is string && Key.GetValueKind(Name) == RegistryValueKind.ExpandString)
+				if (keyValue is string && Key.GetValueKind(Name) == RegistryValueKind.ExpandString)
 				{
 					// Written unexpanded as hex(2): the UTF-16LE bytes with the terminating null.
-					byte[] data = Encoding.Unicode.GetBytes(responseReadKeyValue + "\0");
+					byte[] data = Encoding.Unicode.GetBytes(keyValue + "\0");
 					outFile.WriteLine(String.Format("\"{0}\"=hex(2):{1}", Escape(Name), BitConverter.ToString(data).Replace('-', ',').ToLowerInvariant()));
 				}
-				else if (responseReadKeyValue is string)
+				else if (keyValue is string)
                 {
-					outFile.WriteLine(String.Format("\"{0}\"=\"{1}\"", Escape(Name), Escape(responseReadKeyValue.ToString())));
+					outFile.WriteLine(String.Format("\"{0}\"=\"{1}\"", Escape(Name), Escape(keyValue.ToString())));
                 }
 
-				else if (responseReadKeyValue is int)
+				else if (keyValue is int)
 				{
 					// X8 prints the full 32-bit pattern, so -1 is written as FFFFFFFF.
-					string value = ((int)responseReadKeyValue).ToString("X8");
+					string value = ((int)keyValue).ToString("X8");
 					outFile.WriteLine(String.Format("\"{0}\"=dword:{1}", Escape(Name), value));
 				}
 			}

@@ -71,7 +71,7 @@ namespace BelsaTra.Utils
             IntPtr hwnd = wih.Handle;
             Win32Structures.RECT wndRect;
             // Sizes are physical pixels from Win32, not WPF device-independent units.
-            User32.GetWindowRect(new HandleRef(new WindowInteropHelper(wnd), hwnd), out wndRect);
+            User32.GetWindowRect(new HandleRef(wih, hwnd), out wndRect);
             return new Rect(wndRect.left, wndRect.top, wndRect.right - wndRect.left, wndRect.bottom - wndRect.top);
         }
         

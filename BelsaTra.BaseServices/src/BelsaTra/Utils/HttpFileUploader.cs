@@ -106,8 +106,7 @@ namespace BelsaTra.Utils
                 using( Stream webResponseStream = webResponse.GetResponseStream( ) )
                 {
                     StreamReader streamReader = new StreamReader( webResponseStream );
-                    string responseContent = streamReader.ReadToEnd( );
-                    return responseContent;
+                    return streamReader.ReadToEnd( );
                 }
             }
         }
@@ -192,13 +191,13 @@ namespace BelsaTra.Utils
             {
 
                 byte[] buffer = new byte[16384];
-                int num = 0;
+                int bytesRead = 0;
 
 
-                while( ( num = fileStream.Read( buffer, 0, buffer.Length ) ) != 0 )
+                while( ( bytesRead = fileStream.Read( buffer, 0, buffer.Length ) ) != 0 )
                 {
 
-                    requestDataStream.Write( buffer, 0, num );
+                    requestDataStream.Write( buffer, 0, bytesRead );
                 }
             }
 

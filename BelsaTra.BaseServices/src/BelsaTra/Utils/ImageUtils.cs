@@ -30,7 +30,6 @@ namespace BelsaTra.Utils
         public static BitmapSource GetImageWithTransparentBackground( BitmapImage bi, System.Windows.Media.Color transparentColor )
         {
             BitmapSource newBi = bi;
-            System.Windows.Media.Color transColor = transparentColor;
             // The loop below assumes four bytes per pixel in B, G, R, A order, so any other format
             // is converted first.
             if( newBi.Format != PixelFormats.Bgra32 )
@@ -45,22 +44,20 @@ namespace BelsaTra.Utils
             // Steps one whole pixel (4 bytes) at a time. Offsets +0, +1, +2 and +3 are B, G, R and
             // A.
             for( int counter = 0; counter < newBi.PixelHeight * stride; counter += newBi.Format.BitsPerPixel / 8 )
-                if( pixelBytes[ counter ] == transColor.B
-                    && pixelBytes[ counter + 1 ] == transColor.G
-                    && pixelBytes[ counter + 2 ] == transColor.R )
+                if( pixelBytes[ counter ] == transparentColor.B
+                    && pixelBytes[ counter + 1 ] == transparentColor.G
+                    && pixelBytes[ counter + 2 ] == transparentColor.R )
                     pixelBytes[ counter + 3 ] = 0;
 
             // A new bitmap is built from the edited buffer because the source's pixels are not
             // changed by editing the copied array.
-            BitmapSource newNewBi = BitmapSource.Create( newBi.PixelWidth,
-                                                         newBi.PixelHeight,
-                                                         newBi.DpiX, newBi.DpiY,
-                                                         PixelFormats.Bgra32,
-                                                         newBi.Palette,
-                                                         pixelBytes,
-                                                         stride );
-
-            return newNewBi;
+            return BitmapSource.Create( newBi.PixelWidth,
+                                        newBi.PixelHeight,
+                                        newBi.DpiX, newBi.DpiY,
+                                        PixelFormats.Bgra32,
+                                        newBi.Palette,
+                                        pixelBytes,
+                                        stride );
         }
         
         /// <summary>

@@ -36,9 +36,8 @@ namespace BelsaTra.Utils
 		}
 
 		public override object ProvideValue(IServiceProvider serviceProvider) {
-			Style newStyle = null;
 			// create new destination style
-			newStyle = new Style(ToStyle.TargetType, ToStyle);
+			Style newStyle = new Style(ToStyle.TargetType, ToStyle);
 
 			// Merge styles
 			if(AddStyle != null) {
