@@ -47,8 +47,7 @@ namespace ManagedInterfaces
 			// threads.
 			lock (typeof(BindableObject))
 			{
-				bool found = eventArgCache.ContainsKey(propertyName);
-				if (!found)
+				if (!eventArgCache.ContainsKey(propertyName))
 					eventArgCache.Add(propertyName, new PropertyChangedEventArgs(propertyName));
 				args = eventArgCache[propertyName];
 			}

@@ -206,10 +206,9 @@ namespace ManagedInterfaces
             // Example: StationId 3 and UberId 7 give 3 * 397 = 1191, and 1191 ^ 7 = 1184. An empty
             // or null FavouriteList adds nothing further; any other is hashed ignoring case, as
             // Equals compares it.
-            int hash = 0;
             //Thoughts:
             //StationId and UberId are not unique together, but its super unlikely (e.g :Station 3 and Uberid 7, then Station 4 and Uber Id 14
-            hash = (this.StationId * 397) ^ this.UberId;
+            int hash = (this.StationId * 397) ^ this.UberId;
             if (!string.IsNullOrEmpty(this.FavouriteList))
             {
                 hash = hash * 397 ^ StringComparer.CurrentCultureIgnoreCase.GetHashCode(FavouriteList);
